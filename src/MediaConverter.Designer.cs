@@ -16,6 +16,7 @@ namespace TCT
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button addFolder;
         private System.Windows.Forms.Button manualTag;
+        private System.Windows.Forms.Button smartTag;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -47,6 +48,7 @@ namespace TCT
             this.label1 = new System.Windows.Forms.Label();
             this.addFolder = new System.Windows.Forms.Button();
             this.manualTag = new System.Windows.Forms.Button();
+            this.smartTag = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // list
@@ -178,12 +180,27 @@ namespace TCT
             this.manualTag.UseVisualStyleBackColor = false;
             this.manualTag.Click += new System.EventHandler(this.manualTag_Click);
             // 
+            // smartTag
+            // 
+            this.smartTag.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(25)))), ((int)(((byte)(30)))), ((int)(((byte)(55)))));
+            this.smartTag.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.smartTag.Font = new System.Drawing.Font("Nirmala UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.smartTag.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(125)))));
+            this.smartTag.Location = new System.Drawing.Point(12, 372);
+            this.smartTag.Name = "smartTag";
+            this.smartTag.Size = new System.Drawing.Size(373, 34);
+            this.smartTag.TabIndex = 43;
+            this.smartTag.Text = "Smart Tag";
+            this.smartTag.UseVisualStyleBackColor = false;
+            this.smartTag.Click += new System.EventHandler(this.smartTag_Click);
+            // 
             // MediaConverter
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(50)))), ((int)(((byte)(75)))));
             this.ClientSize = new System.Drawing.Size(784, 444);
+            this.Controls.Add(this.smartTag);
             this.Controls.Add(this.manualTag);
             this.Controls.Add(this.addFolder);
             this.Controls.Add(this.label1);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -144,7 +145,7 @@ namespace TCT
                 // below.
                 try
                 {
-                    string azURL = "https://search.azlyrics.com/search.php?q=" + Regex.Replace(title, @"\p{C}+", string.Empty) + " " + Regex.Replace(artist, @"\p{C}+", string.Empty);
+                    string azURL = ConfigurationManager.AppSettings["LyricsSearchAddress"] + Regex.Replace(title, @"\p{C}+", string.Empty) + " " + Regex.Replace(artist, @"\p{C}+", string.Empty);
                     string azURL2 = "";
                     WebClient client = new WebClient();
                     byte[] data = client.DownloadData(azURL);
@@ -157,7 +158,7 @@ namespace TCT
                     foreach (char l in html)
                     {
                         TitleCheck += l;
-                        if (TitleCheck.Contains("https://www.azlyrics.com/lyrics/"))
+                        if (TitleCheck.Contains(ConfigurationManager.AppSettings["LyricsAddress"]))
                         {
                             TitleCheck = "";
                             ReadB = true;
@@ -166,7 +167,7 @@ namespace TCT
                         {
                             if (TitleCheck.Contains(".html"))
                             {
-                                azURL2 = "https://www.azlyrics.com/lyrics/" + TitleCheck;
+                                azURL2 = ConfigurationManager.AppSettings["LyricsAddress"] + TitleCheck;
                                 break;
                             }
                         }
