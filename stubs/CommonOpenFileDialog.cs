@@ -6,7 +6,6 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
 {
     public enum CommonFileDialogResult
     {
-        None,
         Ok,
         Cancel
     }
@@ -16,11 +15,11 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
         public bool AddToMostRecentlyUsedList { get; set; }
         public bool Multiselect { get; set; }
         public bool IsFolderPicker { get; set; }
-        public string[] FileNames { get; private set; } = new string[0];
+        public string[] FileNames { get; private set; }
 
         public string FileName
         {
-            get { return FileNames.Length > 0 ? FileNames[0] : ""; }
+            get { return FileNames[0]; }
         }
 
         /// <summary>
