@@ -145,7 +145,7 @@ namespace TCT
                 // below.
                 try
                 {
-                    string azURL = ConfigurationManager.AppSettings["LyricsSearchAddress"] + Regex.Replace(title, @"\p{C}+", string.Empty) + " " + Regex.Replace(artist, @"\p{C}+", string.Empty);
+                    string azURL = ConfigurationManager.AppSettings["LyricsSearchAddress"] + Uri.EscapeDataString(Regex.Replace(title, @"\p{C}+", string.Empty) + " " + Regex.Replace(artist, @"\p{C}+", string.Empty));
                     string azURL2 = "";
                     WebClient client = new WebClient();
                     byte[] data = client.DownloadData(azURL);
@@ -205,6 +205,7 @@ namespace TCT
                             }
                         }
                     }
+                    client.Dispose();
                 }
                 catch (Exception)
                 {
@@ -312,6 +313,7 @@ namespace TCT
                 if (folderBrowserDialog.ShowDialog() == CommonFileDialogResult.Ok)
                 {
                     int i = 0;
+                    bool failed = false;
                     // Entries may be files or folders. A folder is expanded to its top-level files
                     // only, not its subfolders.
                     foreach (string inputFileToConvert in list.Items)
@@ -333,23 +335,28 @@ namespace TCT
                                 // "D:\out" gives "D:\out\song.mp3".
                                 var targetname = folderBrowserDialog.FileName + "\\" + Path.GetFileNameWithoutExtension(l) + "." + ext.Text;
                                 Console.WriteLine(Path.GetFileNameWithoutExtension(l));
-                                ConvertMedia(l, targetname);
-                                Res("File in folder converted!");
+                                if (ConvertMedia(l, targetname))
+                                    Res("File in folder converted!");
+                                else
+                                    failed = true;
                             }
                         }
                         else
                         {
                             var targetname = folderBrowserDialog.FileName + "\\" + Path.GetFileNameWithoutExtension(inputFileToConvert) + "." + ext.Text;
                             Console.WriteLine(Path.GetFileNameWithoutExtension(inputFileToConvert));
-                            ConvertMedia(inputFileToConvert, targetname);
-                            Res("File converted! (" + i.ToString() + "/" + list.Items.Count.ToString() + ")");
+                            if (ConvertMedia(inputFileToConvert, targetname))
+                                Res("File converted! (" + i.ToString() + "/" + list.Items.Count.ToString() + ")");
+                            else
+                                failed = true;
                         }
                     }
 
+                    // A file that ffmpeg fails to convert shows the failure text at the end. An
+                    // exception on any entry, such as a missing path in File.GetAttributes, stops
+                    // the rest of the list and shows the failure text instead.
+                    Res(failed ? "Some files in list may have failed to convert." : "All files in list successfully converted!");
                 }
-                // An exception on any entry, such as a missing path in File.GetAttributes, stops
-                // the rest of the list and shows the failure text instead.
-                Res("All files in list successfully converted!");
             }
             catch (Exception)
             {

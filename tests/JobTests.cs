@@ -70,6 +70,21 @@ namespace TCT.Tests
 
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not media");
             Assert.False(converter.ConvertMedia(Path.Combine(folder, "notes.txt"), folder + "\\notes.mp3"));
+
+            // Convert reports a file that ffmpeg refuses, once the output folder is picked.
+            converter.Show();
+            ((ListBox)Find(converter, "list")).Items.Add(Path.Combine(folder, "notes.txt"));
+            System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                // The folder dialog opens over the converter; its OK button takes the folder shown.
+                pick.Stop();
+                ((Button)Application.OpenForms[Application.OpenForms.Count - 1].AcceptButton).PerformClick();
+            };
+            pick.Start();
+            ((Button)Find(converter, "convert")).PerformClick();
+            pick.Stop();
+            Assert.Equal("Some files in list may have failed to convert.", Find(converter, "result").Text);
         }
 
         [Fact]
