@@ -83,7 +83,6 @@ namespace TCT.Tests
             };
             pick.Start();
             ((Button)Find(converter, "convert")).PerformClick();
-            pick.Stop();
             Assert.Equal("Some files in list may have failed to convert.", Find(converter, "result").Text);
         }
 
