@@ -41,7 +41,7 @@ namespace TCT
         {
             DateTime init = DateTime.Now;
 
-            while (true && (DateTime.Now - init).TotalMilliseconds < ms)
+            while ((DateTime.Now - init).TotalMilliseconds < ms)
             {
                 Application.DoEvents(); // allows control to flow back to winform message queue.
             }
@@ -89,7 +89,7 @@ namespace TCT
                 string lyrics;
                 // Loops while the title still holds any bracket character. A pass that removes
                 // nothing ends it, so an unmatched opening bracket cannot loop forever.
-                while (true && (!(!title.Contains("(") && !title.Contains(")") && !title.Contains("[")) || title.Contains("]")))
+                while (title.Contains("(") || title.Contains(")") || title.Contains("[") || title.Contains("]"))
                 {
                     bool removed = false;
                     // i remembers the last opening bracket seen. A closing bracket deletes from i
@@ -222,7 +222,7 @@ namespace TCT
                 TagLib.File file = TagLib.File.Create(fileName);
                 string title = videoName;
                 int i = 0;
-                while (true && (!(!title.Contains("(") && !title.Contains(")") && !title.Contains("[")) || title.Contains("]")))
+                while (title.Contains("(") || title.Contains(")") || title.Contains("[") || title.Contains("]"))
                 {
                     bool removed = false;
                     for (int j = 0; j < title.Length; j++)
