@@ -138,7 +138,7 @@ namespace TCT
                 file.Tag.Performers = new string[] { Regex.Replace(artist, @"\p{C}+", string.Empty) };
                 file.Tag.Album = "";
                 // The year tag is the current year, not a value read from the file.
-                file.Tag.Year = uint.Parse(DateTime.Now.Year.ToString());
+                file.Tag.Year = (uint)DateTime.Now.Year;
 
                 lyrics = "";
                 // Any failure in the lookup leaves lyrics empty, and the tags are still saved
