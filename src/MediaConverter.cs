@@ -150,24 +150,24 @@ namespace TCT
                     WebClient client = new WebClient();
                     byte[] data = client.DownloadData(azURL);
                     string html = System.Text.Encoding.UTF8.GetString(data);
-                    string TitleCheck = "";
-                    bool ReadB = false;
+                    string buffer = "";
+                    bool readingLink = false;
                     // Chars are collected into a buffer. Once the lyrics URL prefix appears, the
                     // buffer restarts, and the first path ending in ".html" is appended to the
                     // prefix, e.g. "artist/song.html".
                     foreach (char l in html)
                     {
-                        TitleCheck += l;
-                        if (TitleCheck.Contains(ConfigurationManager.AppSettings["LyricsAddress"]))
+                        buffer += l;
+                        if (buffer.Contains(ConfigurationManager.AppSettings["LyricsAddress"]))
                         {
-                            TitleCheck = "";
-                            ReadB = true;
+                            buffer = "";
+                            readingLink = true;
                         }
-                        if (ReadB)
+                        if (readingLink)
                         {
-                            if (TitleCheck.Contains(".html"))
+                            if (buffer.Contains(".html"))
                             {
-                                azURL2 = ConfigurationManager.AppSettings["LyricsAddress"] + TitleCheck;
+                                azURL2 = ConfigurationManager.AppSettings["LyricsAddress"] + buffer;
                                 break;
                             }
                         }
@@ -177,29 +177,29 @@ namespace TCT
                     {
                         data = client.DownloadData(azURL2);
                         html = System.Text.Encoding.UTF8.GetString(data);
-                        TitleCheck = "";
-                        bool Read = false;
+                        buffer = "";
+                        bool readingLyrics = false;
                         foreach (char l in html)
                         {
-                            TitleCheck += l;
+                            buffer += l;
                             // Lyrics are the text between the first "that. -->" marker and the
                             // next "</div>".
-                            if (TitleCheck.Contains("that. -->"))
+                            if (buffer.Contains("that. -->"))
                             {
-                                TitleCheck = "";
-                                Read = true;
+                                buffer = "";
+                                readingLyrics = true;
                             }
-                            if (Read)
+                            if (readingLyrics)
                             {
-                                if (TitleCheck.Contains("</div>"))
+                                if (buffer.Contains("</div>"))
                                 {
-                                    TitleCheck = TitleCheck.Replace("</div>", String.Empty);
+                                    buffer = buffer.Replace("</div>", String.Empty);
                                     // Control characters are removed before "<br>" becomes a
                                     // newline. Line breaks in the page source are dropped, and
                                     // only "<br>" produces line breaks in the lyrics.
-                                    TitleCheck = Regex.Replace(TitleCheck, @"\p{C}+", string.Empty);
-                                    TitleCheck = TitleCheck.Replace("<br>", Environment.NewLine);
-                                    lyrics = TitleCheck;
+                                    buffer = Regex.Replace(buffer, @"\p{C}+", string.Empty);
+                                    buffer = buffer.Replace("<br>", Environment.NewLine);
+                                    lyrics = buffer;
                                     break;
                                 }
                             }
